@@ -18,7 +18,7 @@ namespace CreatorSuiteAPI
     /// Main window that hosts the dockable panels, lists the running game clients under Games, and
     /// polls hotkeys on a background thread.
     /// </summary>
-    public class CreatorSuiteAPI : MetroForm
+    public partial class CreatorSuiteAPI : MetroForm
     {
         private readonly string _layoutFolder = Directory.GetCurrentDirectory() + "\\settings\\layouts\\";
         private readonly string _lastLayout = Directory.GetCurrentDirectory() + "\\settings\\lastlayout.xml";
@@ -64,11 +64,7 @@ namespace CreatorSuiteAPI
                 dockPanel.ResumeLayout(true, true);
                 // The DockStateChanged handlers are not attached until further down, so the View
                 // menu checks are synced here by hand after loading.
-                menuViewTimeline.Checked = !(_timeline.DockState == DockState.Hidden);
-                menuViewGameSettings.Checked = !(_gameSettings.DockState == DockState.Hidden);
-                menuViewParticleList.Checked = !(_particleList.DockState == DockState.Hidden);
-                menuViewVisibility.Checked = !(_visibility.DockState == DockState.Hidden);
-                menuViewRecordingSettings.Checked = !(_recordingSettings.DockState == DockState.Hidden);
+                UpdateViewMenuChecks();
             }
             else
             {
@@ -83,6 +79,8 @@ namespace CreatorSuiteAPI
                 _gameSettings.Activate();
                 dockPanel.ResumeLayout(true, true);
             }
+
+            UpdateLayoutList();
 
             viewToolStripMenuItem.DropDown.MouseEnter += ViewToolStripMenu_OnMouseEnter;
             viewToolStripMenuItem.DropDown.MouseLeave += ViewToolStripMenu_OnMouseLeave;
@@ -130,6 +128,40 @@ namespace CreatorSuiteAPI
             _particleList.DockPanel = null;
             _visibility.DockPanel = null;
             _recordingSettings.DockPanel = null;
+        }
+
+        private void UpdateViewMenuChecks()
+        {
+            menuViewTimeline.Checked = !(_timeline.DockState == DockState.Hidden);
+            menuViewGameSettings.Checked = !(_gameSettings.DockState == DockState.Hidden);
+            menuViewParticleList.Checked = !(_particleList.DockState == DockState.Hidden);
+            menuViewVisibility.Checked = !(_visibility.DockState == DockState.Hidden);
+            menuViewRecordingSettings.Checked = !(_recordingSettings.DockState == DockState.Hidden);
+        }
+
+        /// <summary>
+        /// Lists the layouts saved in the layouts folder under the Layouts menu's separator.
+        /// </summary>
+        private void UpdateLayoutList()
+        {
+            var items = layoutsToolStripMenuItem.DropDownItems;
+            while (items[items.Count - 1] != toolStripSeparator1)
+                items.RemoveAt(items.Count - 1);
+            if (!Directory.Exists(_layoutFolder))
+                return;
+            foreach (var file in Directory.GetFiles(_layoutFolder, "*.xml"))
+            {
+                var item = new ToolStripMenuItem(Path.GetFileNameWithoutExtension(file)) { Tag = file };
+                item.Click += savedLayoutToolStripMenuItem_Click;
+                items.Add(item);
+            }
+        }
+
+        private void savedLayoutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ResetDockPanel();
+            dockPanel.LoadFromXml((string)((ToolStripItem)sender).Tag, _deserializeDockContent);
+            UpdateViewMenuChecks();
         }
 
         private void OnClosing(object sender, CancelEventArgs e)
@@ -471,6 +503,20 @@ namespace CreatorSuiteAPI
 
         private void saveCurrentLayoutToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (!Directory.Exists(_layoutFolder))
+                Directory.CreateDirectory(_layoutFolder);
+            var sfd = new SaveFileDialog
+            {
+                Title = "Save Layout File",
+                Filter = "Layout files|*.xml",
+                RestoreDirectory = true,
+                InitialDirectory = Path.GetFullPath(_layoutFolder)
+            };
+            if (sfd.ShowDialog() == DialogResult.OK)
+            {
+                dockPanel.SaveAsXml(sfd.FileName);
+                UpdateLayoutList();
+            }
         }
 
         /// <summary>

@@ -114,7 +114,8 @@ namespace CreatorSuiteAPI
                     "endTime",              endTime,
                     "framesPerSecond",      (float)nudFramesPerSecond.Value,
                     "enforceFrameRate",     true,
-                    "path",                 linkRecordingDirectory.Text
+                    "path",                 linkRecordingDirectory.Text,
+                    "recording",            true
                     );
 
                 // Show the range taken from the sequence so the fields match what is being
@@ -179,7 +180,7 @@ namespace CreatorSuiteAPI
         private void linkRecordingDirectory_Click(object sender, EventArgs e)
         {
             //opens the directory where the user wants to save the recordings.
-            System.Diagnostics.Process.Start("explorer.exe", linkRecordingDirectory.Text.Replace("/", "\\"));
+            System.Diagnostics.Process.Start("explorer.exe", "\"" + linkRecordingDirectory.Text.Replace("/", "\\").TrimEnd('\\') + "\"");
 
         }
 

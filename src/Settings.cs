@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using CreatorSuiteAPI.ReplayAPI.Sequence;
+using static CreatorSuiteAPI.ReplayAPI.Sequence;
 using CreatorSuite.Core.Shared.JSON.Handler;
 using MetroFramework.Forms;
 
@@ -10,6 +10,7 @@ namespace CreatorSuiteAPI
 {
     public partial class Settings : MetroForm
     {
+        public static HotkeyManager HotkeyManager => HotkeyManager.GetInstance();
         private readonly EventHandler _updateCallback;
         public TimelineSettings TimelineSettings;
         private readonly string SettingsConfig = Directory.GetCurrentDirectory() + "/settings/config.json";
