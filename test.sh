@@ -8,7 +8,7 @@ dotnet build CreatorSuiteAPI.sln -nologo -v q || exit 1
 export MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
 dotnet stubs/ReplayApi/bin/Debug/net10.0/ReplayApi.dll >/dev/null 2>&1 &
 server=$!
-trap 'kill $server 2>/dev/null' EXIT
+trap 'kill $server 2>/dev/null; pkill -f stubs/ReplayApi/bin' EXIT
 for _ in $(seq 1 100); do
     curl -sk https://127.0.0.1:2999/replay/game >/dev/null && break
     sleep 0.2
@@ -16,7 +16,7 @@ done
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$runner" \
-    tests/CreatorSuiteAPI.Tests/bin/Debug/net48/CreatorSuiteAPI.Tests.dll -noshadow -parallel none -xml tests/results.xml
+    tests/CreatorSuiteAPI.Tests/bin/Debug/net48/CreatorSuiteAPI.Tests.dll -noshadow -noappdomain -parallel none -xml tests/results.xml
 status=$?
 python3 - tests/results.xml <<'PY' || status=1
 import sys, xml.etree.ElementTree as ET

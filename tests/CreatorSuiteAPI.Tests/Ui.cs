@@ -12,7 +12,7 @@ namespace CreatorSuiteAPI.Tests
     /// </summary>
     internal static class Ui
     {
-        private static Control Marshal;
+        private static readonly Control Marshal;
 
         static Ui()
         {
@@ -22,16 +22,18 @@ namespace CreatorSuiteAPI.Tests
             ReplayAPI.REST.Initialize();
 
             var ready = new ManualResetEventSlim();
+            Control marshal = null;
             var thread = new Thread(() =>
             {
-                Marshal = new Control();
-                var handle = Marshal.Handle;
+                marshal = new Control();
+                var handle = marshal.Handle;
                 ready.Set();
                 Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.Wait();
+            Marshal = marshal;
         }
 
         public static void Run(Action action)

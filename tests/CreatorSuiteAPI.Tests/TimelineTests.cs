@@ -1,0 +1,169 @@
+using System.IO;
+using System.Threading;
+using System.Linq;
+using CreatorSuite.Core.Shared.JSON.Handler;
+using CreatorSuite.Core.Shared.Math;
+using CreatorSuiteAPI.ReplayAPI;
+using MetroFramework.Controls;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace CreatorSuiteAPI.Tests
+{
+    /// <summary>
+    /// The timeline's playback controls, keys and sequences (job 6), and the settings that shape
+    /// it (job 5).
+    /// </summary>
+    public class TimelineTests
+    {
+        private static Timeline Timeline => App.Part<Timeline>("_timeline");
+        private static TimelineView View => App.Control<TimelineView>(Timeline, "timelineView");
+        private static TimelineTrack Track(string name) => View.Tracks.Single(t => t.TrackName == name);
+
+        private static void AddKey(string track, float time)
+        {
+            Ui.Run(() => Ui.Call(Timeline, "timelineView_KeyframeAdded", View, new KeyframeAddedEventArgs(View.Tracks.IndexOf(Track(track)), time)));
+        }
+
+        [Fact]
+        public void PlayPauseAndStopDriveTheGamesPlayback()
+        {
+            // Changes the program still has to send go out first.
+            Thread.Sleep(500);
+            Assert.True(Ui.WaitFor(() => PlaybackData.Instance.Paused != null), "TimelineTests #1");
+            REST.Post("playback", new { paused = true, time = 100 });
+            Assert.True(Ui.WaitFor(() => View.ScrubberPosition == 100f), $"scrubber follows the game {View.ScrubberPosition} {PlaybackData.Instance.Time} {REST.Get("playback")}");
+            Ui.Run(() => App.Control<MetroButton>(Timeline, "btnPlay").PerformClick());
+            Assert.True(Ui.WaitFor(() => (bool)REST.Get("playback")["paused"] == false), "play");
+            Assert.True(Ui.WaitFor(() => View.ScrubberPosition > 100f), "scrubber runs");
+            Ui.Run(() => App.Control<MetroButton>(Timeline, "btnStop").PerformClick());
+            Assert.True(Ui.WaitFor(() => (bool)REST.Get("playback")["paused"] && (float)REST.Get("playback")["time"] == 100f), "stop returns");
+
+            Ui.Run(() => App.Control<MetroNumericUpDown>(Timeline, "nudPlaybackSpeed").Value = 2.5m);
+            Assert.True(Ui.WaitFor(() => (float)REST.Get("playback")["speed"] == 2.5f), "TimelineTests #2");
+            Ui.Run(() => App.Control<MetroTrackBarFloat>(Timeline, "trackbarTime").Value = 300f);
+            Assert.True(Ui.WaitFor(() => (float)REST.Get("playback")["time"] == 300f), "TimelineTests #3");
+        }
+
+        [Fact]
+        public void AddedKeyTakesTheGamesValueAndUndoRedoRestoreIt()
+        {
+            REST.Post("render", new { nearClip = 77.5 });
+            AddKey("Near Clip", 42);
+            var keys = Track("Near Clip").Keyframes;
+            var key = keys.Single(k => k.Time == 42f);
+            Assert.Equal(77.5f, key.Data);
+
+            Ui.Run(() => Ui.Call(Timeline, "UndoChanges", 0f));
+            Assert.DoesNotContain(Track("Near Clip").Keyframes, k => k.Time == 42f);
+            Ui.Run(() => Ui.Call(Timeline, "RedoChanges", 0f));
+            Assert.Contains(Track("Near Clip").Keyframes, k => k.Time == 42f && (float)k.Data == 77.5f);
+        }
+
+        [Fact]
+        public void CopiedKeysPasteAtTheScrubberKeepingTheirSpacing()
+        {
+            AddKey("Far Clip", 10);
+            AddKey("Far Clip", 12);
+            Ui.Run(() =>
+            {
+                View.UnselectAllKeyframes();
+                foreach (var key in Track("Far Clip").Keyframes.Where(k => k.Time == 10f || k.Time == 12f))
+                {
+                    key.Selected = true;
+                    View.SelectedKeyframes.Add(key);
+                }
+                View.Focus();
+                Ui.Call(Timeline, "CopyKeyframes", 0f);
+                View.ScrubberPosition = 50f;
+                Ui.Call(Timeline, "PasteKeyframes", 0f);
+            });
+            // The paste lands at the mouse's time when the mouse is over the view.
+            var at = View.MouseOverTime == -1f ? 50f : View.MouseOverTime;
+            var times = Track("Far Clip").Keyframes.Select(k => k.Time).ToList();
+            Assert.Contains(at, times);
+            Assert.Contains(at + 2f, times);
+        }
+
+        [Fact]
+        public void SelectedAreaAroundTheScrubberSendsTheKeysAndLeavingItClearsThem()
+        {
+            AddKey("Field of View", 5);
+            Ui.Run(() =>
+            {
+                View.ScrubberPosition = 20f;
+                typeof(TimelineView).GetProperty("SelectedTimeA").SetValue(View, 10f);
+                typeof(TimelineView).GetProperty("SelectedTimeB").SetValue(View, 30f);
+                Ui.Call(Timeline, "timelineView_SelectedAreaChanged", View, System.EventArgs.Empty);
+            });
+            Assert.NotEmpty((JArray)REST.Get("sequence")["fieldOfView"]);
+            Ui.Run(() => View.ScrubberPosition = 40f);
+            Assert.Null(REST.Get("sequence")["fieldOfView"]);
+        }
+
+        [Fact]
+        public void SavedSequenceListedFromTheFolderLoadsOntoTheTracks()
+        {
+            var file = Path.Combine("Sequences", "saved.json");
+            var saved = new Sequence { sunDirection = new System.Collections.Generic.List<Keyframe> { new Keyframe(7, "snap", new Vector3(1, 0, 1)) } };
+            File.WriteAllText(file, JsonHandler.Serialize(saved).Replace("null", "[]"));
+            var sequences = App.Control<MetroComboBox>(Timeline, "cboSequences");
+            Assert.True(Ui.WaitFor(() => sequences.Items.Contains("saved")), "TimelineTests #4");
+            Ui.Run(() => sequences.SelectedItem = "saved");
+            var key = Track("Sun Direction").Keyframes.Single();
+            Assert.Equal(new Vector3(1, 0, 1), key.Data);
+
+            Ui.Run(() => App.Control<MetroButton>(Timeline, "btnNewSequence").PerformClick());
+            Assert.Empty(Track("Sun Direction").Keyframes);
+            File.Delete(file);
+            Assert.True(Ui.WaitFor(() => !sequences.Items.Contains("saved")), "TimelineTests #5");
+        }
+
+        [Fact]
+        public void PlayKeyframesRewindsPlaysAndStopsAtTheLastKey()
+        {
+            REST.Post("playback", new { paused = true, time = 0, speed = 4 });
+            AddKey("Skybox Radius", 200);
+            AddKey("Skybox Radius", 203);
+            var start = 0f;
+            var end = 0f;
+            Sequence.GetStartEndTime(ref start, ref end);
+            Ui.Run(() => Ui.Call(Timeline, "hkPlayKeyframes", 0f));
+            Assert.True(Ui.WaitFor(() => (bool)REST.Get("playback")["paused"] == false), "TimelineTests #6");
+            Assert.True((float)REST.Get("playback")["time"] >= start - 1f);
+            Assert.True(Ui.WaitFor(() => REST.Get("sequence")["skyboxRadius"] != null), "TimelineTests #7");
+            Assert.True(Ui.WaitFor(() => View.ScrubberPosition >= end && REST.Get("sequence")["skyboxRadius"] == null, 20000), "TimelineTests #8");
+            REST.Post("playback", new { paused = true, speed = 1 });
+        }
+
+        [Fact]
+        public void SavedTrackSettingsShapeTheTimeline()
+        {
+            var settings = App.Part<Settings>("_toolSettings");
+            Ui.Run(() =>
+            {
+                App.Menu(App.Main, "settingsToolStripMenuItem").PerformClick();
+                var tracks = App.Control<System.Windows.Forms.CheckedListBox>(settings, "trackCheckedListBox");
+                tracks.SelectedIndex = tracks.Items.IndexOf("Far Clip");
+                App.Control<MetroButton>(settings, "btnTrackUp").PerformClick();
+                tracks.SetItemChecked(tracks.Items.IndexOf("DOF Far"), false);
+                App.Control<MetroToggle>(settings, "toggleShowAddKeyframe").Checked = true;
+                var blend = App.Control<MetroComboBox>(settings, "cboDefaultBlend");
+                blend.SelectedIndex = blend.Items.IndexOf("snap");
+                App.Control<MetroButton>(settings, "btnSaveSettings").PerformClick();
+            });
+            var names = View.Tracks.Select(t => t.TrackName).ToList();
+            Assert.True(names.IndexOf("Far Clip") < names.IndexOf("Near Clip"));
+            Assert.False(Track("DOF Far").IsShown);
+            Assert.Null(Sequence.Instance.depthOfFieldFar);
+            Assert.True(View.ShowAddKeyframeOnTrack);
+            AddKey("Skybox Offset", 3);
+            Assert.Equal("snap", Track("Skybox Offset").Keyframes.Single(k => k.Time == 3f).Blend);
+
+            var file = JObject.Parse(File.ReadAllText("settings/config.json"));
+            Assert.Equal("snap", (string)file["timelineSettings"]["DefaultBlend"]);
+            Assert.True((bool)file["timelineSettings"]["ShowAddKeyframeButton"]);
+            Assert.False((bool)file["tracks"].Single(t => (string)t["TrackName"] == "DOF Far")["TrackEnabled"]);
+        }
+    }
+}
