@@ -6,6 +6,7 @@ cd "$(dirname "$0")"
 dotnet build CreatorSuiteAPI.sln -nologo -v q || exit 1
 
 export MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
+export PATH="$PWD/stubs/explorer:$PATH"
 dotnet stubs/ReplayApi/bin/Debug/net10.0/ReplayApi.dll >/dev/null 2>&1 &
 server=$!
 trap 'kill $server 2>/dev/null; pkill -f stubs/ReplayApi/bin' EXIT

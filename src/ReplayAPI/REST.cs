@@ -22,6 +22,8 @@ namespace CreatorSuiteAPI.ReplayAPI
         public static void Initialize()
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+            // The playback loop, the game search and the UI each talk to the game at once.
+            ServicePointManager.DefaultConnectionLimit = 8;
             // The game serves a self-signed certificate.
             ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => true;
         }

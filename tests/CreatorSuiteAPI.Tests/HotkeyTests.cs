@@ -57,39 +57,38 @@ namespace CreatorSuiteAPI.Tests
             Bind("Keyframe Camera Position", Keys.K);
             Bind("Toggle Fog of War", Keys.F);
             Ui.Run(() => App.Control<MetroButton>(App.Part<Settings>("_toolSettings"), "btnSaveSettings").PerformClick());
-            Assert.True(Ui.WaitFor(() => !App.Part<Settings>("_toolSettings").Visible), "HotkeyTests #1");
+            Assert.True(Ui.WaitFor(() => !App.Part<Settings>("_toolSettings").Visible), "Save hides Settings");
             var saved = JObject.Parse(File.ReadAllText("settings/hotkeys.json"));
             Assert.Equal("None,K", (string)saved["Keyframes/Keyframe Camera Position"]);
 
             var timeline = App.Part<Timeline>("_timeline");
-            Ui.Run(() => App.Control<TimelineView>(timeline, "timelineView").Focus());
+            Ui.Run(() => App.Main.ActiveControl = App.Control<TimelineView>(timeline, "timelineView"));
             var cameraPosition = App.Control<TimelineView>(timeline, "timelineView").Tracks.Single(t => t.TrackName == "Camera Position");
             var keys = cameraPosition.Keyframes.Count;
             Press(Keys.K);
-            Assert.True(Ui.WaitFor(() => cameraPosition.Keyframes.Count == keys + 1), "HotkeyTests #2");
+            Assert.True(Ui.WaitFor(() => cameraPosition.Keyframes.Count == keys + 1), "K keys the camera position");
 
             var fogOfWar = (bool)REST.Get("render")["fogOfWar"];
             Press(Keys.F);
-            Assert.True(Ui.WaitFor(() => (bool)REST.Get("render")["fogOfWar"] != fogOfWar), "HotkeyTests #3");
-            Assert.True(Ui.WaitFor(() => App.Control<MetroCheckBox>(App.Part<Visibility>("_visibility"), "chkShowFogOfWar").Checked != fogOfWar), "HotkeyTests #4");
+            Assert.True(Ui.WaitFor(() => (bool)REST.Get("render")["fogOfWar"] != fogOfWar), "F switches the fog of war");
+            Assert.True(Ui.WaitFor(() => App.Control<MetroCheckBox>(App.Part<Visibility>("_visibility"), "chkShowFogOfWar").Checked != fogOfWar), "the check box follows");
         }
 
         [Fact]
         public void SpacePausesButNotWhileANumberFieldHasFocus()
         {
             var main = App.Main;
-            Assert.True(Ui.WaitFor(() => PlaybackData.Instance.Paused != null), "HotkeyTests #5");
             var paused = (bool)REST.Get("playback")["paused"];
+            Assert.True(Ui.WaitFor(() => PlaybackData.Instance.Paused == paused), "the program reads the game's playback");
             Press(Keys.Space);
-            Assert.True(Ui.WaitFor(() => (bool)REST.Get("playback")["paused"] != paused), "HotkeyTests #6");
+            Assert.True(Ui.WaitFor(() => (bool)REST.Get("playback")["paused"] != paused), "Space pauses");
 
             var field = App.Control<MetroNumericUpDown>(App.Part<GameSettings>("_gameSettings"), "nudNearClip");
-            Ui.Run(() => field.Focus());
-            Assert.True(Ui.WaitFor(() => field.ContainsFocus), "HotkeyTests #7");
+            Ui.Run(() => main.ActiveControl = field);
             Press(Keys.Space);
             Thread.Sleep(500);
             Assert.Equal(!paused, (bool)REST.Get("playback")["paused"]);
-            Ui.Run(() => App.Control<TimelineView>(App.Part<Timeline>("_timeline"), "timelineView").Focus());
+            Ui.Run(() => main.ActiveControl = App.Control<TimelineView>(App.Part<Timeline>("_timeline"), "timelineView"));
         }
     }
 }

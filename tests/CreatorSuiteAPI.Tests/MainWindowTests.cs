@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -6,6 +7,9 @@ using System.Windows.Forms;
 using CreatorSuiteAPI.ReplayAPI;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestCollectionOrderer("CreatorSuiteAPI.Tests.RestartLast", "CreatorSuiteAPI.Tests")]
 
 namespace CreatorSuiteAPI.Tests
 {
@@ -55,6 +59,29 @@ namespace CreatorSuiteAPI.Tests
         }
 
         [Fact]
+        public void GameThatGoesAwayLeavesTheMenuAndComesBackWhenItStartsAgain()
+        {
+            var main = App.Main;
+            var games = App.Menu(main, "gamesToolStripMenuItem");
+            Process.GetProcessById((int)REST.Get("game")["processID"]).Kill();
+            Assert.True(Ui.WaitFor(() => games.DropDownItems.Count == 0 && !REST.Connected, 15000), "the game leaves the menu");
+
+            var root = Path.GetDirectoryName(typeof(App).Assembly.Location);
+            while (!File.Exists(Path.Combine(root, "CreatorSuiteAPI.sln")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            Process.Start(new ProcessStartInfo("dotnet", Path.Combine(root, "stubs/ReplayApi/bin/Debug/net10.0/ReplayApi.dll")) { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.True(Ui.WaitFor(() => games.DropDownItems.Count == 1 && REST.Connected, 20000), "the game comes back");
+            Assert.Equal($"League of Legends ({REST.Get("game")["processID"]})", games.DropDownItems[0].Text);
+        }
+    }
+
+    /// <summary>
+    /// Closing and starting again (jobs 1 and 4); the first window's threads run on, so this runs
+    /// after every other test.
+    /// </summary>
+    public class RestartTests
+    {
+        [Fact]
         public void LayoutIsKeptOverARestartAndSavedLayoutsAreListed()
         {
             var first = App.Main;
@@ -91,21 +118,13 @@ namespace CreatorSuiteAPI.Tests
                 Assert.Equal(DockState.DockLeft, App.Part<Visibility>("_visibility").DockState);
             });
         }
+    }
 
-        [Fact]
-        public void GameThatGoesAwayLeavesTheMenuAndComesBackWhenItStartsAgain()
+    public class RestartLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
         {
-            var main = App.Main;
-            var games = App.Menu(main, "gamesToolStripMenuItem");
-            Process.GetProcessById((int)REST.Get("game")["processID"]).Kill();
-            Assert.True(Ui.WaitFor(() => games.DropDownItems.Count == 0 && !REST.Connected, 15000), "MainWindowTests #1");
-
-            var root = Path.GetDirectoryName(typeof(App).Assembly.Location);
-            while (!File.Exists(Path.Combine(root, "CreatorSuiteAPI.sln")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            Process.Start(new ProcessStartInfo("dotnet", Path.Combine(root, "stubs/ReplayApi/bin/Debug/net10.0/ReplayApi.dll")) { UseShellExecute = false, RedirectStandardOutput = true });
-            Assert.True(Ui.WaitFor(() => games.DropDownItems.Count == 1 && REST.Connected, 20000), "MainWindowTests #2");
-            Assert.Equal($"League of Legends ({REST.Get("game")["processID"]})", games.DropDownItems[0].Text);
+            return collections.OrderBy(c => c.DisplayName.Contains(nameof(RestartTests)) ? 1 : 0);
         }
     }
 }

@@ -20,6 +20,16 @@ namespace CreatorSuiteAPI.Tests
         private static TimelineView View => App.Control<TimelineView>(Timeline, "timelineView");
         private static TimelineTrack Track(string name) => View.Tracks.Single(t => t.TrackName == name);
 
+        /// <summary>
+        /// Sets the game's playback and waits until the program has read it.
+        /// </summary>
+        private static void GamePlayback(bool paused, float time, float speed)
+        {
+            Thread.Sleep(300);
+            REST.Post("playback", new { paused, time, speed });
+            Assert.True(Ui.WaitFor(() => PlaybackData.Instance.Paused == paused && PlaybackData.Instance.Speed == speed && PlaybackData.Instance.Time == time), "the program reads the game's playback");
+        }
+
         private static void AddKey(string track, float time)
         {
             Ui.Run(() => Ui.Call(Timeline, "timelineView_KeyframeAdded", View, new KeyframeAddedEventArgs(View.Tracks.IndexOf(Track(track)), time)));
@@ -28,11 +38,8 @@ namespace CreatorSuiteAPI.Tests
         [Fact]
         public void PlayPauseAndStopDriveTheGamesPlayback()
         {
-            // Changes the program still has to send go out first.
-            Thread.Sleep(500);
-            Assert.True(Ui.WaitFor(() => PlaybackData.Instance.Paused != null), "TimelineTests #1");
-            REST.Post("playback", new { paused = true, time = 100 });
-            Assert.True(Ui.WaitFor(() => View.ScrubberPosition == 100f), $"scrubber follows the game {View.ScrubberPosition} {PlaybackData.Instance.Time} {REST.Get("playback")}");
+            GamePlayback(true, 100, 1);
+            Assert.Equal(100f, View.ScrubberPosition);
             Ui.Run(() => App.Control<MetroButton>(Timeline, "btnPlay").PerformClick());
             Assert.True(Ui.WaitFor(() => (bool)REST.Get("playback")["paused"] == false), "play");
             Assert.True(Ui.WaitFor(() => View.ScrubberPosition > 100f), "scrubber runs");
@@ -40,9 +47,9 @@ namespace CreatorSuiteAPI.Tests
             Assert.True(Ui.WaitFor(() => (bool)REST.Get("playback")["paused"] && (float)REST.Get("playback")["time"] == 100f), "stop returns");
 
             Ui.Run(() => App.Control<MetroNumericUpDown>(Timeline, "nudPlaybackSpeed").Value = 2.5m);
-            Assert.True(Ui.WaitFor(() => (float)REST.Get("playback")["speed"] == 2.5f), "TimelineTests #2");
+            Assert.True(Ui.WaitFor(() => (float)REST.Get("playback")["speed"] == 2.5f), "speed");
             Ui.Run(() => App.Control<MetroTrackBarFloat>(Timeline, "trackbarTime").Value = 300f);
-            Assert.True(Ui.WaitFor(() => (float)REST.Get("playback")["time"] == 300f), "TimelineTests #3");
+            Assert.True(Ui.WaitFor(() => (float)REST.Get("playback")["time"] == 300f), "time bar");
         }
 
         [Fact]
@@ -73,7 +80,7 @@ namespace CreatorSuiteAPI.Tests
                     key.Selected = true;
                     View.SelectedKeyframes.Add(key);
                 }
-                View.Focus();
+                Timeline.ActiveControl = View;
                 Ui.Call(Timeline, "CopyKeyframes", 0f);
                 View.ScrubberPosition = 50f;
                 Ui.Call(Timeline, "PasteKeyframes", 0f);
@@ -108,7 +115,7 @@ namespace CreatorSuiteAPI.Tests
             var saved = new Sequence { sunDirection = new System.Collections.Generic.List<Keyframe> { new Keyframe(7, "snap", new Vector3(1, 0, 1)) } };
             File.WriteAllText(file, JsonHandler.Serialize(saved).Replace("null", "[]"));
             var sequences = App.Control<MetroComboBox>(Timeline, "cboSequences");
-            Assert.True(Ui.WaitFor(() => sequences.Items.Contains("saved")), "TimelineTests #4");
+            Assert.True(Ui.WaitFor(() => sequences.Items.Contains("saved")), "the list follows the folder");
             Ui.Run(() => sequences.SelectedItem = "saved");
             var key = Track("Sun Direction").Keyframes.Single();
             Assert.Equal(new Vector3(1, 0, 1), key.Data);
@@ -116,24 +123,25 @@ namespace CreatorSuiteAPI.Tests
             Ui.Run(() => App.Control<MetroButton>(Timeline, "btnNewSequence").PerformClick());
             Assert.Empty(Track("Sun Direction").Keyframes);
             File.Delete(file);
-            Assert.True(Ui.WaitFor(() => !sequences.Items.Contains("saved")), "TimelineTests #5");
+            Assert.True(Ui.WaitFor(() => !sequences.Items.Contains("saved")), "a deleted file leaves the list");
         }
 
         [Fact]
         public void PlayKeyframesRewindsPlaysAndStopsAtTheLastKey()
         {
-            REST.Post("playback", new { paused = true, time = 0, speed = 4 });
+            Ui.Run(() => App.Control<MetroButton>(Timeline, "btnNewSequence").PerformClick());
+            GamePlayback(true, 0, 4);
             AddKey("Skybox Radius", 200);
             AddKey("Skybox Radius", 203);
             var start = 0f;
             var end = 0f;
             Sequence.GetStartEndTime(ref start, ref end);
             Ui.Run(() => Ui.Call(Timeline, "hkPlayKeyframes", 0f));
-            Assert.True(Ui.WaitFor(() => (bool)REST.Get("playback")["paused"] == false), "TimelineTests #6");
+            Assert.True(Ui.WaitFor(() => (bool)REST.Get("playback")["paused"] == false), "plays");
             Assert.True((float)REST.Get("playback")["time"] >= start - 1f);
-            Assert.True(Ui.WaitFor(() => REST.Get("sequence")["skyboxRadius"] != null), "TimelineTests #7");
-            Assert.True(Ui.WaitFor(() => View.ScrubberPosition >= end && REST.Get("sequence")["skyboxRadius"] == null, 20000), "TimelineTests #8");
-            REST.Post("playback", new { paused = true, speed = 1 });
+            Assert.True(Ui.WaitFor(() => REST.Get("sequence")["skyboxRadius"] != null), "the keys are sent");
+            Assert.True(Ui.WaitFor(() => View.ScrubberPosition >= end && REST.Get("sequence")["skyboxRadius"] == null, 20000), "stops at the last key");
+            GamePlayback(true, View.ScrubberPosition, 1);
         }
 
         [Fact]
@@ -143,6 +151,7 @@ namespace CreatorSuiteAPI.Tests
             Ui.Run(() =>
             {
                 App.Menu(App.Main, "settingsToolStripMenuItem").PerformClick();
+                App.Control<MetroTabControl>(settings, "metroTabControl").SelectedIndex = 0;
                 var tracks = App.Control<System.Windows.Forms.CheckedListBox>(settings, "trackCheckedListBox");
                 tracks.SelectedIndex = tracks.Items.IndexOf("Far Clip");
                 App.Control<MetroButton>(settings, "btnTrackUp").PerformClick();
@@ -153,7 +162,7 @@ namespace CreatorSuiteAPI.Tests
                 App.Control<MetroButton>(settings, "btnSaveSettings").PerformClick();
             });
             var names = View.Tracks.Select(t => t.TrackName).ToList();
-            Assert.True(names.IndexOf("Far Clip") < names.IndexOf("Near Clip"));
+            Assert.True(names.IndexOf("Far Clip") < names.IndexOf("Near Clip"), "track order");
             Assert.False(Track("DOF Far").IsShown);
             Assert.Null(Sequence.Instance.depthOfFieldFar);
             Assert.True(View.ShowAddKeyframeOnTrack);
