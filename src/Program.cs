@@ -9,7 +9,6 @@ namespace CreatorSuiteAPI
         private static void Main()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new CreatorSuiteAPI());
         }
     }
