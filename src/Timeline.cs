@@ -546,7 +546,10 @@ namespace CreatorSuiteAPI
             Redo.Clear();
             // The undo snapshot is pushed even when no replay time is known and no key is added.
             if (this._playbackData.Time != null)
+            {
+                _renderData.UpdateData();
                 timelineView.AddKeyframe(track, this._playbackData.Time.Value, _defaultBlend);
+            }
         }
         private void AddDOFFarKeyframe(float dt) { AddKeyframe("DOF Far"); }
         private void PlayKeyframes(float dt) { btnPause_Click(null, null); }
@@ -769,6 +772,7 @@ namespace CreatorSuiteAPI
 
         private void timelineView_KeyframesMoved(object sender, EventArgs e)
         {
+            timelineView_SelectedKeyframesChanged(null, null);
             Sequence.UpdateKeyframes(UpdateKeyframes);
         }
 

@@ -1,6 +1,8 @@
 using System.IO;
 using System.Threading;
 using System.Linq;
+using System.Windows.Forms;
+using CreatorSuite.Core.Shared.Delegates;
 using CreatorSuite.Core.Shared.JSON.Handler;
 using CreatorSuite.Core.Shared.Math;
 using CreatorSuiteAPI.ReplayAPI;
@@ -65,6 +67,33 @@ namespace CreatorSuiteAPI.Tests
             Assert.DoesNotContain(Track("Near Clip").Keyframes, k => k.Time == 42f);
             Ui.Run(() => Ui.Call(Timeline, "RedoChanges", 0f));
             Assert.Contains(Track("Near Clip").Keyframes, k => k.Time == 42f && (float)k.Data == 77.5f);
+
+            // The hotkey's action, as Timeline registered it, takes the game's value of the moment.
+            GamePlayback(true, 61, 1);
+            REST.Post("render", new { nearClip = 12.5 });
+            var hotkey = Ui.Field<System.Collections.IEnumerable>(HotkeyManager.GetInstance(), "_hotkeys").Cast<object>().Single(h => Ui.Field<string>(h, "Name") == "Keyframe Near Clip");
+            Ui.Run(() => Ui.Field<HotkeyCallback>(hotkey, "Callback")(0f));
+            Assert.Equal(12.5f, Track("Near Clip").Keyframes.Last(k => k.Time == 61f).Data);
+        }
+
+        [Fact]
+        public void DraggedKeyShowsItsNewTimeInTheEditor()
+        {
+            Ui.Run(() => App.Control<MetroButton>(Timeline, "btnNewSequence").PerformClick());
+            AddKey("Field of View", 40);
+            var key = Track("Field of View").Keyframes.Single();
+            Ui.Run(() =>
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                int X(float time) => (int)(float)typeof(TimelineView).GetMethod("TimeToX", flags).Invoke(View, new object[] { time });
+                var row = View.Tracks.Where(t => t.IsShown).ToList().IndexOf(Track("Field of View"));
+                var y = (int)typeof(TimelineView).GetMethod("RowTop", flags).Invoke(View, new object[] { row }) + 12;
+                Ui.Call(View, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, X(40), y, 0));
+                Ui.Call(View, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, X(45), y, 0));
+                Ui.Call(View, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, X(45), y, 0));
+            });
+            Assert.True(key.Time > 44f);
+            Assert.Equal((decimal)key.Time, App.Control<MetroNumericUpDown>(Timeline, "nudTime").Value);
         }
 
         [Fact]
