@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CreatorSuite.Core.Shared.Delegates;
 using CreatorSuite.Core.Shared.Extensions;
@@ -13,8 +15,10 @@ namespace CreatorSuiteAPI
 {
     /// <summary>
     /// Runs the actions bound to key combinations. A message filter sees the keys pressed in the
-    /// program's own windows; CheckForHotkeys runs the bound actions on the UI thread. Bindings are
-    /// edited in Editor (the Settings Hotkeys tab) and saved to settings/hotkeys.json.
+    /// program's own windows; on Windows, while the selected game's window is in front, the
+    /// in-game hotkeys read the keyboard through user32 instead. CheckForHotkeys runs the bound
+    /// actions on the UI thread. Bindings are edited in Editor (the Settings Hotkeys tab) and
+    /// saved to settings/hotkeys.json.
     /// </summary>
     public class HotkeyManager : IMessageFilter
     {
@@ -22,6 +26,15 @@ namespace CreatorSuiteAPI
         private const int WM_KEYUP = 0x101;
         private const int WM_SYSKEYDOWN = 0x104;
         private const int WM_SYSKEYUP = 0x105;
+
+        [DllImport("user32.dll")]
+        private static extern IntPtr GetForegroundWindow();
+
+        [DllImport("user32.dll")]
+        private static extern uint GetWindowThreadProcessId(IntPtr window, out uint processId);
+
+        [DllImport("user32.dll")]
+        private static extern short GetAsyncKeyState(Keys key);
 
         private class Hotkey
         {
@@ -167,7 +180,9 @@ namespace CreatorSuiteAPI
 
         private void RunHotkeys(float deltaTime, bool block)
         {
-            var modifiers = Control.ModifierKeys;
+            var inGame = Environment.OSVersion.Platform == PlatformID.Win32NT && GameInFront();
+            var modifiers = !inGame ? Control.ModifierKeys
+                : (IsDown(Keys.ShiftKey) ? Keys.Shift : Keys.None) | (IsDown(Keys.ControlKey) ? Keys.Control : Keys.None) | (IsDown(Keys.Menu) ? Keys.Alt : Keys.None);
             List<Keys> down;
             lock (_down)
             {
@@ -176,12 +191,23 @@ namespace CreatorSuiteAPI
             }
             foreach (var hotkey in _hotkeys.ToList())
             {
-                var active = hotkey.Key != Keys.None && hotkey.Modifiers == modifiers && down.Contains(hotkey.Key);
+                var active = hotkey.Key != Keys.None && hotkey.Modifiers == modifiers && (inGame ? hotkey.InGame && IsDown(hotkey.Key) : down.Contains(hotkey.Key));
                 var run = active && !(hotkey.OnKeyDown && hotkey.WasActive) && !(block && hotkey.Blockable);
                 hotkey.WasActive = active;
                 if (run)
                     hotkey.Callback(deltaTime);
             }
+        }
+
+        private static bool GameInFront()
+        {
+            GetWindowThreadProcessId(GetForegroundWindow(), out var processId);
+            return processId != 0 && processId == (uint)LeagueProcessToken;
+        }
+
+        private static bool IsDown(Keys key)
+        {
+            return (GetAsyncKeyState(key) & 0x8000) != 0;
         }
 
         public bool PreFilterMessage(ref Message m)
