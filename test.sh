@@ -9,7 +9,8 @@ export MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
 export PATH="$PWD/stubs/explorer:$PATH"
 dotnet stubs/ReplayApi/bin/Debug/net10.0/ReplayApi.dll >/dev/null 2>&1 &
 server=$!
-trap 'kill $server 2>/dev/null; pkill -f stubs/ReplayApi/bin' EXIT
+# The Games menu test ends the stand-in and starts another, which tells its id at /replay/game.
+trap 'kill $server $(curl -sk https://127.0.0.1:2999/replay/game | sed -n "s/.*\"processID\": *\([0-9]*\).*/\1/p") 2>/dev/null' EXIT
 for _ in $(seq 1 100); do
     curl -sk https://127.0.0.1:2999/replay/game >/dev/null && break
     sleep 0.2
