@@ -334,12 +334,12 @@ namespace CreatorSuiteAPI
                             gamesToolStripMenuItem.DropDownItems.Add(newMenuItem);
                         }
 
-                        // When exactly one game is running, select it automatically, the same as
-                        // if the user had clicked its entry.
+                        // When exactly one game is running, select it automatically on the UI
+                        // thread, the same as if the user had clicked its entry.
                         if (supportedGames.Count == 1)
                         {
-                            gameToolStripMenuItem_DropDownItemClicked(this,
-                                new ToolStripItemClickedEventArgs(newMenuItem));
+                            Invoke((MethodInvoker)(() => gameToolStripMenuItem_DropDownItemClicked(this,
+                                new ToolStripItemClickedEventArgs(newMenuItem))));
                         }
                     }
 

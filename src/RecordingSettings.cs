@@ -76,6 +76,8 @@ namespace CreatorSuiteAPI
                 return;
             //Recording in progress
             if (ReplayAPI.Sequence.Recording) { return; }
+            // The flag is set here, before the worker starts, so a second click is turned away.
+            ReplayAPI.Sequence.Recording = true;
 
             // StartRecording runs on a worker thread. The continuation runs even when
             // StartRecording returns early, so UpdateRecordingPanel always resets
@@ -91,8 +93,7 @@ namespace CreatorSuiteAPI
             if (generateTime)
                 ReplayAPI.Sequence.GetStartEndTime(ref startTime, ref endTime);
 
-            // Reject negative, zero-length and reversed ranges before the Recording flag is set or
-            // any keyframes are sent.
+            // Reject negative, zero-length and reversed ranges before any keyframes are sent.
             if (startTime < 0 || endTime < 0)
                 return;
             if (startTime == endTime)
@@ -101,7 +102,6 @@ namespace CreatorSuiteAPI
                 return;
 
             //we need to send keyframes first, so that playback is syncronized with game playback.
-            ReplayAPI.Sequence.Recording = true;
             ReplayAPI.Sequence.SendKeyframes();
 
             // This runs on the worker thread, so control changes must go through Invoke.

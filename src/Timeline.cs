@@ -386,6 +386,11 @@ namespace CreatorSuiteAPI
         {
             if (CopiedKeyframes == null)
                 return;
+            Undo.Push(CloneKeyframesFromTracks());
+            Redo.Clear();
+            // Each paste adds copies of its own, so keys pasted before are neither moved nor added
+            // again.
+            CopiedKeyframes = (Sequence)DeepClone(CopiedKeyframes);
             // MouseOverTime is -1 when the mouse is not over the timeline, and then the paste goes
             // to the scrubber position.
             float curTime = timelineView.MouseOverTime == -1f ? timelineView.ScrubberPosition : timelineView.MouseOverTime;
@@ -728,8 +733,8 @@ namespace CreatorSuiteAPI
             SetKeyframesFromTrack();
             Sequence.UpdateKeyframes(UpdateKeyframes);
             // The FPS cap is turned into a frame interval in milliseconds; a cap of 60 gives 16. A
-            // null cap gives no limit.
-            timelineView.FPSLimit = (int)(timelineSettings.TimelineFPSCap == null ? (int?)null : 1000 / timelineSettings.TimelineFPSCap);
+            // null cap gives no limit, a repaint every millisecond.
+            timelineView.FPSLimit = (int)(timelineSettings.TimelineFPSCap == null ? (int?)1 : 1000 / timelineSettings.TimelineFPSCap);
         }
 
         private void timelineView_SelectedAreaChanged(object sender, EventArgs e)
@@ -990,7 +995,8 @@ namespace CreatorSuiteAPI
                 // _activatingKeyframes is cleared last, so a second play request made while this
                 // task waits returns early instead of starting a second wait.
                 _playKeyframes = true;
-                UpdateKeyframes = true;
+                // The setter colours the buttons, so it runs on the UI thread.
+                Invoke((MethodInvoker)(() => UpdateKeyframes = true));
                 Sequence.UpdateKeyframes(UpdateKeyframes);
                 _activatingKeyframes = false;
             });

@@ -15,6 +15,7 @@ namespace CreatorSuiteAPI.ReplayAPI
     /// the API names them. Instance's lists are the timeline tracks' own lists; a null list is a
     /// hidden or disabled track and is not sent.
     /// </summary>
+    [Serializable]
     public class Sequence
     {
         public static Sequence Instance = new Sequence();

@@ -69,8 +69,12 @@ namespace CreatorSuiteAPI.Tests
             var root = Path.GetDirectoryName(typeof(App).Assembly.Location);
             while (!File.Exists(Path.Combine(root, "CreatorSuiteAPI.sln")))
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
+            // The only game is selected as a click would select it, on the UI thread.
+            var selectedOffUiThread = false;
+            Ui.Run(() => games.DropDown.ItemAdded += (sender, e) => ((ToolStripMenuItem)e.Item).CheckedChanged += (s, a) => selectedOffUiThread |= main.InvokeRequired);
             Process.Start(new ProcessStartInfo("dotnet", Path.Combine(root, "stubs/ReplayApi/bin/Debug/net10.0/ReplayApi.dll")) { UseShellExecute = false, RedirectStandardOutput = true });
-            Assert.True(Ui.WaitFor(() => games.DropDownItems.Count == 1 && REST.Connected, 20000), "the game comes back");
+            Assert.True(Ui.WaitFor(() => games.DropDownItems.Count == 1 && REST.Connected && ((ToolStripMenuItem)games.DropDownItems[0]).Checked, 20000), "the game comes back");
+            Assert.False(selectedOffUiThread);
             Assert.Equal($"League of Legends ({REST.Get("game")["processID"]})", games.DropDownItems[0].Text);
         }
     }

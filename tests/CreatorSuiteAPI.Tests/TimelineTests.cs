@@ -111,14 +111,21 @@ namespace CreatorSuiteAPI.Tests
                 }
                 Timeline.ActiveControl = View;
                 Ui.Call(Timeline, "CopyKeyframes", 0f);
+                typeof(TimelineView).GetProperty("MouseOverTime").SetValue(View, -1f);
                 View.ScrubberPosition = 50f;
                 Ui.Call(Timeline, "PasteKeyframes", 0f);
+                View.ScrubberPosition = 70f;
+                Ui.Call(Timeline, "PasteKeyframes", 0f);
             });
-            // The paste lands at the mouse's time when the mouse is over the view.
-            var at = View.MouseOverTime == -1f ? 50f : View.MouseOverTime;
+            var keys = Track("Far Clip").Keyframes;
+            Assert.Equal(keys.Count, keys.Distinct().Count());
+            Assert.Subset(keys.Select(k => k.Time).ToHashSet(), new[] { 10f, 12f, 50f, 52f, 70f, 72f }.ToHashSet());
+
+            // Undo takes back the last paste alone.
+            Ui.Run(() => Ui.Call(Timeline, "UndoChanges", 0f));
             var times = Track("Far Clip").Keyframes.Select(k => k.Time).ToList();
-            Assert.Contains(at, times);
-            Assert.Contains(at + 2f, times);
+            Assert.Contains(52f, times);
+            Assert.DoesNotContain(70f, times);
         }
 
         [Fact]
@@ -165,8 +172,13 @@ namespace CreatorSuiteAPI.Tests
             var start = 0f;
             var end = 0f;
             Sequence.GetStartEndTime(ref start, ref end);
+            var play = App.Control<MetroButton>(Timeline, "btnPlay");
+            var colouredOffUiThread = false;
+            play.BackColorChanged += (sender, e) => colouredOffUiThread |= play.InvokeRequired;
             Ui.Run(() => Ui.Call(Timeline, "hkPlayKeyframes", 0f));
             Assert.True(Ui.WaitFor(() => (bool)REST.Get("playback")["paused"] == false), "plays");
+            Assert.True(Ui.WaitFor(() => play.BackColor != Timeline.BackColor), "the play button shows playback");
+            Assert.False(colouredOffUiThread);
             Assert.True((float)REST.Get("playback")["time"] >= start - 1f);
             Assert.True(Ui.WaitFor(() => REST.Get("sequence")["skyboxRadius"] != null), "the keys are sent");
             Assert.True(Ui.WaitFor(() => View.ScrubberPosition >= end && REST.Get("sequence")["skyboxRadius"] == null, 20000), "stops at the last key");
