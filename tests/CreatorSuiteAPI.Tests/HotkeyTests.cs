@@ -11,7 +11,7 @@ using Xunit;
 namespace CreatorSuiteAPI.Tests
 {
     /// <summary>
-    /// Hotkeys bound in the Settings Hotkeys tab and pressed in the program (jobs 5 and 11).
+    /// Hotkeys bound in the Settings Hotkeys tab and pressed in the program.
     /// </summary>
     public class HotkeyTests
     {

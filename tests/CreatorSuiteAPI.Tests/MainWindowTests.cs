@@ -14,7 +14,7 @@ using Xunit.Abstractions;
 namespace CreatorSuiteAPI.Tests
 {
     /// <summary>
-    /// Start, the Games, View and Layouts menus (jobs 1 to 4).
+    /// Start, the Games, View and Layouts menus.
     /// </summary>
     public class MainWindowTests
     {
@@ -80,8 +80,8 @@ namespace CreatorSuiteAPI.Tests
     }
 
     /// <summary>
-    /// Closing and starting again (jobs 1 and 4); the first window's threads run on, so this runs
-    /// after every other test.
+    /// Closing and starting again; the first window's threads run on, so this runs after every other
+    /// test.
     /// </summary>
     public class RestartTests
     {

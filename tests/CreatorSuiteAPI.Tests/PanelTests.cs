@@ -10,7 +10,7 @@ using Xunit;
 namespace CreatorSuiteAPI.Tests
 {
     /// <summary>
-    /// Visibility, Game Settings, Particle List and Recording against the game (jobs 7 to 10).
+    /// Visibility, Game Settings, Particle List and Recording against the game.
     /// </summary>
     public class PanelTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 namespace CreatorSuiteAPI.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: undo history, sequence files and ranges, the API's JSON shapes.
+    /// The rules the program rests on: undo history, sequence files and ranges, the API's JSON shapes.
     /// </summary>
     public class RulesTests
     {

@@ -13,8 +13,7 @@ using Xunit;
 namespace CreatorSuiteAPI.Tests
 {
     /// <summary>
-    /// The timeline's playback controls, keys and sequences (job 6), and the settings that shape
-    /// it (job 5).
+    /// The timeline's playback controls, keys and sequences, and the settings that shape it.
     /// </summary>
     public class TimelineTests
     {
