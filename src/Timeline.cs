@@ -108,10 +108,10 @@ namespace CreatorSuiteAPI
             // Two-way bindings keep the speed box, scrubber and trackbar in step with the shared
             // playback data, and the length of the replay sets the range of both the timeline and
             // the trackbar.
-            nudPlaybackSpeed.DataBindings.Add("Value", _playbackData, "Speed", true, DataSourceUpdateMode.OnPropertyChanged); ;
-            timelineView.DataBindings.Add("ScrubberPosition", _playbackData, "Time", true, DataSourceUpdateMode.OnPropertyChanged); ;
-            trackbarTime.DataBindings.Add("Maximum", _playbackData, "Length", true, DataSourceUpdateMode.OnPropertyChanged); ;
-            timelineView.DataBindings.Add("TimelineMaximum", _playbackData, "Length", true, DataSourceUpdateMode.OnPropertyChanged); ;
+            nudPlaybackSpeed.DataBindings.Add("Value", _playbackData, "Speed", true, DataSourceUpdateMode.OnPropertyChanged);
+            timelineView.DataBindings.Add("ScrubberPosition", _playbackData, "Time", true, DataSourceUpdateMode.OnPropertyChanged);
+            trackbarTime.DataBindings.Add("Maximum", _playbackData, "Length", true, DataSourceUpdateMode.OnPropertyChanged);
+            timelineView.DataBindings.Add("TimelineMaximum", _playbackData, "Length", true, DataSourceUpdateMode.OnPropertyChanged);
             trackbarTime.ValueChanged += trackbarTime_ValueChanged;
             timelineView.ScrubberPositionChanged += timelineView_ScrubberPositionChanged;
             timelineView.ScrubberPositionChangedMouseEvent += timelineView_ScrubberPositionChangesMouseEvent;
@@ -153,7 +153,7 @@ namespace CreatorSuiteAPI
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Camera Position", AddCameraPositionKeyframe, true, true, true);
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Camera Rotation", AddCameraRotationKeyframe, true, true, true);
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Field of View", AddFieldOfViewKeyframe, true, true, true);
-            Hotkeys.RegisterHotkey("Keyframes", "Keyframe Near Clip", AddNearClipKeframe, true, true, true);
+            Hotkeys.RegisterHotkey("Keyframes", "Keyframe Near Clip", AddNearClipKeyframe, true, true, true);
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Far Clip", AddFarClipKeyframe, true, true, true);
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Playback Speed", AddPlaybackSpeedKeyframe, true, true, true);
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe NavGrid", AddNavGridKeyframe, true, true, true);
@@ -161,7 +161,7 @@ namespace CreatorSuiteAPI
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Skybox Radius", AddSkyboxRadiusKeyframe, true, true, true);
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Skybox Offset", AddSkyboxOffsetKeyframe, true, true, true);
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Sun Direction", AddSunDirectionKeyframe, true, true, true);
-            Hotkeys.RegisterHotkey("Keyframes", "Keyframe Depth Fog Enable", AddDepthOfFieldEnableKeyframe, true, true, true);
+            Hotkeys.RegisterHotkey("Keyframes", "Keyframe Depth Fog Enable", AddDepthFogEnableKeyframe, true, true, true);
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Depth Fog Start", AddDepthFogStartKeyframe, true, true, true);
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Depth Fog End", AddDepthFogEndKeyframe, true, true, true);
             Hotkeys.RegisterHotkey("Keyframes", "Keyframe Depth Fog Intensity", AddDepthFogIntensityKeyframe, true, true, true);
@@ -224,9 +224,9 @@ namespace CreatorSuiteAPI
                 var key = Path.GetFileNameWithoutExtension(file);
                 // The drop-down is widened to fit the longest file name and is never narrower than
                 // the box itself.
-                int vertScrollWidth = TextRenderer.MeasureText(key, MetroFonts.ComboBox(MetroComboBoxSize.Small, MetroComboBoxWeight.Regular)).Width;
-                if (vertScrollWidth > cboSequences.DropDownWidth)
-                    cboSequences.DropDownWidth = vertScrollWidth;
+                int textWidth = TextRenderer.MeasureText(key, MetroFonts.ComboBox(MetroComboBoxSize.Small, MetroComboBoxWeight.Regular)).Width;
+                if (textWidth > cboSequences.DropDownWidth)
+                    cboSequences.DropDownWidth = textWidth;
                 cboSequences.Items.Add(key);
             }
             cboSequences.SelectedIndexChanged += cboSequences_SelectedIndexChanged;
@@ -576,7 +576,7 @@ namespace CreatorSuiteAPI
         private void AddDepthFogIntensityKeyframe(float dt) { AddKeyframe("Depth Fog Intensity"); }
         private void AddDepthFogEndKeyframe(float dt) { AddKeyframe("Depth Fog End"); }
         private void AddDepthFogStartKeyframe(float dt) { AddKeyframe("Depth Fog Start"); }
-        private void AddDepthOfFieldEnableKeyframe(float dt) { AddKeyframe("Depth Fog Enable"); }
+        private void AddDepthFogEnableKeyframe(float dt) { AddKeyframe("Depth Fog Enable"); }
         private void AddSunDirectionKeyframe(float dt) { AddKeyframe("Sun Direction"); }
         private void AddSkyboxOffsetKeyframe(float dt) { AddKeyframe("Skybox Offset"); }
         private void AddSkyboxRadiusKeyframe(float dt) { AddKeyframe("Skybox Radius"); }
@@ -584,7 +584,7 @@ namespace CreatorSuiteAPI
         private void AddNavGridKeyframe(float dt) { AddKeyframe("Nav Grid Offset"); }
         private void AddPlaybackSpeedKeyframe(float dt) { AddKeyframe("Playback Speed"); }
         private void AddFarClipKeyframe(float dt) { AddKeyframe("Far Clip"); }
-        private void AddNearClipKeframe(float dt) { AddKeyframe("Near Clip"); }
+        private void AddNearClipKeyframe(float dt) { AddKeyframe("Near Clip"); }
         private void AddFieldOfViewKeyframe(float dt) { AddKeyframe("Field of View"); }
         private void AddCameraRotationKeyframe(float dt) { AddKeyframe("Camera Rotation"); }
         private void AddCameraPositionKeyframe(float dt) { AddKeyframe("Camera Position"); }
@@ -717,10 +717,10 @@ namespace CreatorSuiteAPI
                     keyframeRememberDict.Add(track.TrackName, track.Keyframes);
             }
             timelineView.ClearTracks();
-            for (int l_index = 0; l_index < timelineSettings.Tracks.Count; l_index++)
+            for (int i = 0; i < timelineSettings.Tracks.Count; i++)
             {
-                string trackName = timelineSettings.Tracks[l_index].ToString();
-                bool expanded = timelineSettings.CheckedTracks.Contains(timelineSettings.Tracks[l_index]);
+                string trackName = timelineSettings.Tracks[i].ToString();
+                bool expanded = timelineSettings.CheckedTracks.Contains(timelineSettings.Tracks[i]);
                 timelineView.AddTrack(trackName, expanded, GetTrackCallback(trackName));
                 if (keyframeRememberDict.ContainsKey(trackName))
                 {
@@ -734,7 +734,7 @@ namespace CreatorSuiteAPI
             Sequence.UpdateKeyframes(UpdateKeyframes);
             // The FPS cap is turned into a frame interval in milliseconds; a cap of 60 gives 16. A
             // null cap gives no limit, a repaint every millisecond.
-            timelineView.FPSLimit = (int)(timelineSettings.TimelineFPSCap == null ? (int?)1 : 1000 / timelineSettings.TimelineFPSCap);
+            timelineView.FPSLimit = 1000 / timelineSettings.TimelineFPSCap ?? 1;
         }
 
         private void timelineView_SelectedAreaChanged(object sender, EventArgs e)
@@ -1238,15 +1238,13 @@ namespace CreatorSuiteAPI
         /// </summary>
         private static object DeepClone(object obj)
         {
-            object copy = null;
             using (var ms = new MemoryStream())
             {
                 BinaryFormatter bf = new BinaryFormatter();
                 bf.Serialize(ms, obj);
                 ms.Position = 0;
-                copy = bf.Deserialize(ms);
+                return bf.Deserialize(ms);
             }
-            return copy;
         }
 
         /// <summary>
@@ -1337,19 +1335,19 @@ namespace CreatorSuiteAPI
             // Saving stays true while the modal dialog is open and is cleared afterwards whatever
             // the user chooses.
             Saving = true;
-            var ofd = new SaveFileDialog
+            var sfd = new SaveFileDialog
             {
                 Title = "Save Sequence File",
                 Filter = "Sequence files|*.json",
                 RestoreDirectory = true,
                 InitialDirectory = Path.GetFullPath(_sequenceFolder)
             };
-            if (ofd.ShowDialog() == DialogResult.OK)
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
                 // Hidden or disabled tracks are null in the sequence, and they are written as
                 // empty arrays so that a loaded file has a list for every track.
                 var json = JsonHandler.Serialize(Sequence.Instance).Replace("null", "[]");
-                using (FileStream file = new FileStream(ofd.FileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+                using (FileStream file = new FileStream(sfd.FileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
                 using (TextWriter writer = new StreamWriter(file))
                     writer.Write(json);
             }
