@@ -245,7 +245,7 @@ namespace CreatorSuiteAPI
             var selectedItem = (GameInfo)e.ClickedItem.Tag;
             REST.Port = selectedItem.Port;
             REST.Connected = true;
-            HotkeyManager.LeagueProcessToken = selectedItem.Process;
+            HotkeyManager.LeagueProcessId = selectedItem.Process;
             RenderData.Instance.UpdateUI();
             PlaybackData.Instance.UpdateUI();
             _recordingSettings.UpdateUI();
@@ -274,14 +274,14 @@ namespace CreatorSuiteAPI
                     {
                         // Find the menu entry whose Tag equals the vanished game and remove it on
                         // the UI thread; break because each game has only one entry.
-                        for (int i1 = 0; i1 < gamesToolStripMenuItem.DropDownItems.Count; i1++)
+                        for (int j = 0; j < gamesToolStripMenuItem.DropDownItems.Count; j++)
                         {
-                            var menuItem = (GameInfo)gamesToolStripMenuItem.DropDownItems[i1].Tag;
-                            if (menuItem.Equals(item))
+                            var menuGame = (GameInfo)gamesToolStripMenuItem.DropDownItems[j].Tag;
+                            if (menuGame.Equals(item))
                             {
                                 Invoke((MethodInvoker)(() =>
                                 {
-                                    gamesToolStripMenuItem.DropDownItems.RemoveAt(i1);
+                                    gamesToolStripMenuItem.DropDownItems.RemoveAt(j);
                                 }));
 
                                 break;

@@ -58,7 +58,7 @@ namespace CreatorSuiteAPI
         /// <summary>
         /// The process id of the selected game.
         /// </summary>
-        public static int LeagueProcessToken;
+        public static int LeagueProcessId;
 
         public readonly MetroPanel Editor = new MetroPanel { AutoSize = true, Theme = MetroThemeStyle.Dark };
 
@@ -202,7 +202,7 @@ namespace CreatorSuiteAPI
         private static bool GameInFront()
         {
             GetWindowThreadProcessId(GetForegroundWindow(), out var processId);
-            return processId != 0 && processId == (uint)LeagueProcessToken;
+            return processId != 0 && processId == (uint)LeagueProcessId;
         }
 
         private static bool IsDown(Keys key)
