@@ -106,10 +106,10 @@ namespace CreatorSuiteAPI
 
             // The settings folder sits under the current working directory, not beside the
             // executable, so where the file lands depends on how the tool was started.
-            var localAppData = Path.GetDirectoryName(SettingsConfig);
-            if (!Directory.Exists(localAppData) && localAppData != null)
+            var settingsFolder = Path.GetDirectoryName(SettingsConfig);
+            if (!Directory.Exists(settingsFolder) && settingsFolder != null)
             {
-                Directory.CreateDirectory(localAppData);
+                Directory.CreateDirectory(settingsFolder);
             }
 
             JsonHandler.SaveJson(SettingsConfig, ts);
@@ -119,13 +119,13 @@ namespace CreatorSuiteAPI
         {
             if (File.Exists(SettingsConfig))
             {
-                ToolSettings deserializeFile = JsonHandler.DeserializeFile<ToolSettings>(SettingsConfig);
-                foreach (TrackInfo t in deserializeFile.tracks)
+                ToolSettings savedSettings = JsonHandler.DeserializeFile<ToolSettings>(SettingsConfig);
+                foreach (TrackInfo t in savedSettings.tracks)
                 {
                     trackCheckedListBox.Items.Add(t.TrackName, t.TrackEnabled);
                 }
 
-                TimelineSettings = deserializeFile.timelineSettings;
+                TimelineSettings = savedSettings.timelineSettings;
                 toggleShowAddKeyframe.Checked = TimelineSettings.ShowAddKeyframeButton;
 
                 // IndexOf is -1 when the saved name is not among the current Blend names; the box
