@@ -10,9 +10,6 @@ namespace CreatorSuiteAPI
 {
     public partial class RecordingSettings : DockableMetroForm
     {
-        private bool recording;
-
-
         public RecordingSettings()
         {
             InitializeComponent();
@@ -82,7 +79,7 @@ namespace CreatorSuiteAPI
             // StartRecording runs on a worker thread. The continuation runs even when
             // StartRecording returns early, so UpdateRecordingPanel always resets
             // Sequence.Recording and sends "recording" false.
-            Task.Factory.StartNew(() => StartRecording(generateTime)).ContinueWith((t1) => UpdateRecordingPanel());
+            Task.Factory.StartNew(() => StartRecording(generateTime)).ContinueWith(task => UpdateRecordingPanel());
         }
 
         private void StartRecording(bool generateTime)
@@ -148,8 +145,7 @@ namespace CreatorSuiteAPI
                 // Progress is the elapsed fraction of the range scaled to the bar's maximum. For
                 // example, start 10, end 30, current 15 and maximum 100 give 5 / 20 * 100 = 25.
                 float? percentage = (recordingSettings.CurrentTime - recordingSettings.StartTime) / (recordingSettings.EndTime - recordingSettings.StartTime);
-                float conversion = maximumPercentage;
-                percentage = percentage * conversion;
+                percentage = percentage * maximumPercentage;
                 int actualPercentage = (int)percentage;
 
                 // Clamp to the bar's valid range, since the current time can lie before the start
@@ -198,8 +194,7 @@ namespace CreatorSuiteAPI
                 if (browseFolderDialog.ShowDialog() == DialogResult.OK)
                 {
                     // if user picks a file and clicks OK we assume they meant the file's directory and set the "folder path" appropriately
-                    string filePath = Path.GetDirectoryName(browseFolderDialog.FileName);
-                    linkRecordingDirectory.Text = filePath;
+                    linkRecordingDirectory.Text = Path.GetDirectoryName(browseFolderDialog.FileName);
                 }
 
             }
